@@ -1,4 +1,4 @@
-using LMProcessor;
+using static MinLMExplorer.LMProcessor;
 
 namespace MinLMExplorer {
     class DataItem {
