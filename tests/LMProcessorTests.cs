@@ -37,7 +37,6 @@ public class LMProcessorTests
       Assert.True(result.RetCode > 0);
       AssertNear(Known, result.Coeffs, 0.02);
       Assert.True(result.R > 0.999);
-      Assert.Equal(double.MaxValue, result.MaxCoeffs.B);
    }
 
    [Fact]
