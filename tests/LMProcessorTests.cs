@@ -47,17 +47,25 @@ public class LMProcessorTests
 
       Assert.True(result.RetCode > 0);
       AssertNear(numerical, result.Coeffs, 0.001);
+
+      // From a steep start b * (x - x0) reaches 1000, beyond the range of exp.
+      var steep = new LMProcessor.FunctionCoeffs { Y0 = 2, C = 0.05, A = 10, B = 20, X0 = 50 };
+      result = new LMProcessor().Calculate(Series(), LMProcessor.Method.VJ, steep, null, null);
+
+      AssertNear(numerical, result.Coeffs, 0.001);
    }
 
-   [Fact]
-   public void EnteredBoundHoldsTheCoefficientAtTheBound()
+   [Theory]
+   [InlineData(LMProcessor.Method.V)]
+   [InlineData(LMProcessor.Method.VJ)]
+   public void EnteredBoundHoldsTheCoefficientAtTheBound(LMProcessor.Method method)
    {
       var max = Unbounded(double.MaxValue);
       max.B = 0.3;
       var min = Unbounded(double.MinValue);
       min.X0 = 52;
 
-      var result = new LMProcessor().Calculate(Series(), LMProcessor.Method.V, Known, min, max);
+      var result = new LMProcessor().Calculate(Series(), method, Known, min, max);
 
       Assert.True(result.RetCode > 0);
       Assert.Equal(0.3, result.Coeffs.B, 10);
@@ -76,5 +84,13 @@ public class LMProcessorTests
       Assert.Equal(new double[] { 0, 1, 2 }, data.Select(o => o.Y));
       Assert.Equal(0.5, r, 10);
       Assert.Equal(2, sumOfSquares, 10);
+
+      // A steep step, b * (x - x0) far beyond the range of exp: the curve is 0 then 1, not NaN.
+      var step = new[] { new LMProcessor.Pt { X = 0, Y = 0 }, new LMProcessor.Pt { X = 1, Y = 0 }, new LMProcessor.Pt { X = 2, Y = 1 }, new LMProcessor.Pt { X = 3, Y = 1 } };
+
+      LMProcessor.PrepareCalculatedData(step, new LMProcessor.FunctionCoeffs { A = 1, B = 1000, X0 = 1.5 }, out r, out sumOfSquares);
+
+      Assert.Equal(1, r, 10);
+      Assert.Equal(0, sumOfSquares, 10);
    }
 }

@@ -58,7 +58,7 @@ namespace MinLMExplorer
 		public static double F( FunctionCoeffs p, double x )
 		{
 			return p.Y0 + p.C * x +
-				   p.A * ( Math.Exp( p.B * ( x - p.X0 ) ) / ( 1 + Math.Exp( p.B * ( x - p.X0 ) ) ) );
+				   p.A * ( 1 / ( 1 + Math.Exp( -p.B * ( x - p.X0 ) ) ) );
 		}
 
 		public void function1_fvec( double[] w, double[] fi, object obj )
@@ -80,13 +80,13 @@ namespace MinLMExplorer
 				fi[i] = Data[i].Y - F( coeffs, Data[i].X );
 				jac[i, 0] = -1;
 				jac[i, 1] = -Data[i].X;
-				jac[i, 2] = -Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) /
-							( 1 + Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) );
+				jac[i, 2] = -1 /
+							( 1 + Math.Exp( -coeffs.B * ( Data[i].X - coeffs.X0 ) ) );
 				jac[i, 3] = -coeffs.A *
-							( ( Data[i].X - coeffs.X0 ) * Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) /
-							  Math.Pow( ( 1 + Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) ), 2 ) );
-				jac[i, 4] = coeffs.A * ( coeffs.B * Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) /
-										 Math.Pow( ( 1 + Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) ), 2 ) );
+							( ( Data[i].X - coeffs.X0 ) /
+							  ( ( 1 + Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) ) * ( 1 + Math.Exp( -coeffs.B * ( Data[i].X - coeffs.X0 ) ) ) ) );
+				jac[i, 4] = coeffs.A * ( coeffs.B /
+										 ( ( 1 + Math.Exp( coeffs.B * ( Data[i].X - coeffs.X0 ) ) ) * ( 1 + Math.Exp( -coeffs.B * ( Data[i].X - coeffs.X0 ) ) ) ) );
 			}
 		}
 
@@ -201,6 +201,7 @@ namespace MinLMExplorer
 			{
 				alglib.minlmstate state;
 				alglib.minlmcreatevj( Data.Length, x, out state );
+				alglib.minlmsetbc( state, bndl, bndu );
 				alglib.minlmsetcond( state, epsg, epsf, epsx, maxits );
 				alglib.minlmoptimize( state, function1_fvec, function1_jac, null, null );
 				alglib.minlmresults( state, out x, out rep );
