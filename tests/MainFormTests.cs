@@ -94,7 +94,7 @@ public class MainFormTests : IDisposable
       SetTexts("InitTextBox", "9.5", "0,4", "0", "48", "1");
       SetTexts("MaxTextBox", "", "0.3", "", "", "");
 
-      Find<Button>("CalculateBbutton").PerformClick();
+      Find<Button>("CalculateButton").PerformClick();
 
       Assert.Equal("9,5000", Find<TextBox>("AInitTextBox").Text);
       Assert.Equal("0,3000", Find<TextBox>("BMaxTextBox").Text);
@@ -115,7 +115,7 @@ public class MainFormTests : IDisposable
 
       Assert.Equal(r.ToString("f4"), Find<TextBox>("RTextBox").Text);
       Assert.Equal(sumOfSquares.ToString("f4"), Find<TextBox>("SOSTextBox").Text);
-      Assert.Equal(string.Empty, Find<TextBox>("TTTtextBox").Text);
+      Assert.Equal(string.Empty, Find<TextBox>("RetCodeTextBox").Text);
       Assert.Equal("0,02", Find<TextBox>("BTextBox").Text);
       Assert.Equal(Color.Red, Find<Label>("BendFlagLabel").BackColor);
    }

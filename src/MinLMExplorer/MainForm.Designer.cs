@@ -12,8 +12,8 @@ namespace MinLMExplorer
       private MenuStrip menuStrip1;
       private ToolStripMenuItem FileToolStripMenuItem;
       private ToolStripMenuItem OpenToolStripMenuItem;
-      private GroupBox ResultsGgroupBox;
-      private TextBox TTTtextBox;
+      private GroupBox ParametersGroupBox;
+      private TextBox RetCodeTextBox;
       private Label label2;
       private TextBox RTextBox;
       private Label label1;
@@ -45,7 +45,7 @@ namespace MinLMExplorer
       private TextBox BInitTextBox;
       private TextBox Y0InitTextBox;
       private Button DrawButton;
-      private Button CalculateBbutton;
+      private Button CalculateButton;
       private TextBox SOSTextBox;
       private Label label12;
       private Label label11;
@@ -90,7 +90,7 @@ namespace MinLMExplorer
          menuStrip1 = new MenuStrip();
          FileToolStripMenuItem = new ToolStripMenuItem();
          OpenToolStripMenuItem = new ToolStripMenuItem();
-         ResultsGgroupBox = new GroupBox();
+         ParametersGroupBox = new GroupBox();
          Y0MaxTextBox = new TextBox();
          Y0MinTextBox = new TextBox();
          X0MaxTextBox = new TextBox();
@@ -104,7 +104,7 @@ namespace MinLMExplorer
          AMinTextBox = new TextBox();
          label13 = new Label();
          DrawButton = new Button();
-         CalculateBbutton = new Button();
+         CalculateButton = new Button();
          SOSTextBox = new TextBox();
          label12 = new Label();
          label11 = new Label();
@@ -131,7 +131,7 @@ namespace MinLMExplorer
          label2 = new Label();
          RTextBox = new TextBox();
          label1 = new Label();
-         TTTtextBox = new TextBox();
+         RetCodeTextBox = new TextBox();
          GraphPanel = new Panel();
          MaxYLabel = new Label();
          MinYLabel = new Label();
@@ -152,7 +152,7 @@ namespace MinLMExplorer
          PositiveBFlagLabel = new Label();
          RFlagLabel = new Label();
          menuStrip1.SuspendLayout();
-         ResultsGgroupBox.SuspendLayout();
+         ParametersGroupBox.SuspendLayout();
          statusStrip1.SuspendLayout();
          groupBox1.SuspendLayout();
          groupBox2.SuspendLayout();
@@ -181,55 +181,55 @@ namespace MinLMExplorer
          OpenToolStripMenuItem.Text = "Open";
          OpenToolStripMenuItem.Click += new EventHandler(OpenToolStripMenuItem_Click);
          //
-         // ResultsGgroupBox
+         // ParametersGroupBox
          //
-         ResultsGgroupBox.Controls.Add(Y0MaxTextBox);
-         ResultsGgroupBox.Controls.Add(Y0MinTextBox);
-         ResultsGgroupBox.Controls.Add(X0MaxTextBox);
-         ResultsGgroupBox.Controls.Add(X0MinTextBox);
-         ResultsGgroupBox.Controls.Add(CMaxTextBox);
-         ResultsGgroupBox.Controls.Add(CMinTextBox);
-         ResultsGgroupBox.Controls.Add(BMaxTextBox);
-         ResultsGgroupBox.Controls.Add(BMinTextBox);
-         ResultsGgroupBox.Controls.Add(label14);
-         ResultsGgroupBox.Controls.Add(AMaxTextBox);
-         ResultsGgroupBox.Controls.Add(AMinTextBox);
-         ResultsGgroupBox.Controls.Add(label13);
-         ResultsGgroupBox.Controls.Add(DrawButton);
-         ResultsGgroupBox.Controls.Add(CalculateBbutton);
-         ResultsGgroupBox.Controls.Add(SOSTextBox);
-         ResultsGgroupBox.Controls.Add(label12);
-         ResultsGgroupBox.Controls.Add(label11);
-         ResultsGgroupBox.Controls.Add(label10);
-         ResultsGgroupBox.Controls.Add(X0InitTextBox);
-         ResultsGgroupBox.Controls.Add(DataListBox);
-         ResultsGgroupBox.Controls.Add(AInitTextBox);
-         ResultsGgroupBox.Controls.Add(CInitTextBox);
-         ResultsGgroupBox.Controls.Add(MethodComboBox);
-         ResultsGgroupBox.Controls.Add(label9);
-         ResultsGgroupBox.Controls.Add(BInitTextBox);
-         ResultsGgroupBox.Controls.Add(label8);
-         ResultsGgroupBox.Controls.Add(label7);
-         ResultsGgroupBox.Controls.Add(X0TextBox);
-         ResultsGgroupBox.Controls.Add(Y0InitTextBox);
-         ResultsGgroupBox.Controls.Add(label6);
-         ResultsGgroupBox.Controls.Add(BTextBox);
-         ResultsGgroupBox.Controls.Add(label5);
-         ResultsGgroupBox.Controls.Add(ATextBox);
-         ResultsGgroupBox.Controls.Add(label4);
-         ResultsGgroupBox.Controls.Add(CTextBox);
-         ResultsGgroupBox.Controls.Add(label3);
-         ResultsGgroupBox.Controls.Add(Y0TextBox);
-         ResultsGgroupBox.Controls.Add(label2);
-         ResultsGgroupBox.Controls.Add(RTextBox);
-         ResultsGgroupBox.Controls.Add(label1);
-         ResultsGgroupBox.Controls.Add(TTTtextBox);
-         ResultsGgroupBox.Location = new Point(12, 71);
-         ResultsGgroupBox.Name = "ResultsGgroupBox";
-         ResultsGgroupBox.Size = new Size(627, 190);
-         ResultsGgroupBox.TabIndex = 3;
-         ResultsGgroupBox.TabStop = false;
-         ResultsGgroupBox.Text = "Параметры";
+         ParametersGroupBox.Controls.Add(Y0MaxTextBox);
+         ParametersGroupBox.Controls.Add(Y0MinTextBox);
+         ParametersGroupBox.Controls.Add(X0MaxTextBox);
+         ParametersGroupBox.Controls.Add(X0MinTextBox);
+         ParametersGroupBox.Controls.Add(CMaxTextBox);
+         ParametersGroupBox.Controls.Add(CMinTextBox);
+         ParametersGroupBox.Controls.Add(BMaxTextBox);
+         ParametersGroupBox.Controls.Add(BMinTextBox);
+         ParametersGroupBox.Controls.Add(label14);
+         ParametersGroupBox.Controls.Add(AMaxTextBox);
+         ParametersGroupBox.Controls.Add(AMinTextBox);
+         ParametersGroupBox.Controls.Add(label13);
+         ParametersGroupBox.Controls.Add(DrawButton);
+         ParametersGroupBox.Controls.Add(CalculateButton);
+         ParametersGroupBox.Controls.Add(SOSTextBox);
+         ParametersGroupBox.Controls.Add(label12);
+         ParametersGroupBox.Controls.Add(label11);
+         ParametersGroupBox.Controls.Add(label10);
+         ParametersGroupBox.Controls.Add(X0InitTextBox);
+         ParametersGroupBox.Controls.Add(DataListBox);
+         ParametersGroupBox.Controls.Add(AInitTextBox);
+         ParametersGroupBox.Controls.Add(CInitTextBox);
+         ParametersGroupBox.Controls.Add(MethodComboBox);
+         ParametersGroupBox.Controls.Add(label9);
+         ParametersGroupBox.Controls.Add(BInitTextBox);
+         ParametersGroupBox.Controls.Add(label8);
+         ParametersGroupBox.Controls.Add(label7);
+         ParametersGroupBox.Controls.Add(X0TextBox);
+         ParametersGroupBox.Controls.Add(Y0InitTextBox);
+         ParametersGroupBox.Controls.Add(label6);
+         ParametersGroupBox.Controls.Add(BTextBox);
+         ParametersGroupBox.Controls.Add(label5);
+         ParametersGroupBox.Controls.Add(ATextBox);
+         ParametersGroupBox.Controls.Add(label4);
+         ParametersGroupBox.Controls.Add(CTextBox);
+         ParametersGroupBox.Controls.Add(label3);
+         ParametersGroupBox.Controls.Add(Y0TextBox);
+         ParametersGroupBox.Controls.Add(label2);
+         ParametersGroupBox.Controls.Add(RTextBox);
+         ParametersGroupBox.Controls.Add(label1);
+         ParametersGroupBox.Controls.Add(RetCodeTextBox);
+         ParametersGroupBox.Location = new Point(12, 71);
+         ParametersGroupBox.Name = "ParametersGroupBox";
+         ParametersGroupBox.Size = new Size(627, 190);
+         ParametersGroupBox.TabIndex = 3;
+         ParametersGroupBox.TabStop = false;
+         ParametersGroupBox.Text = "Параметры";
          //
          // Y0MaxTextBox
          //
@@ -353,15 +353,15 @@ namespace MinLMExplorer
          DrawButton.UseVisualStyleBackColor = true;
          DrawButton.Click += new EventHandler(DrawButton_Click);
          //
-         // CalculateBbutton
+         // CalculateButton
          //
-         CalculateBbutton.Location = new Point(237, 159);
-         CalculateBbutton.Name = "CalculateBbutton";
-         CalculateBbutton.Size = new Size(282, 25);
-         CalculateBbutton.TabIndex = 28;
-         CalculateBbutton.Text = "Рассчитать по введенным значениям";
-         CalculateBbutton.UseVisualStyleBackColor = true;
-         CalculateBbutton.Click += new EventHandler(CalculateBbutton_Click);
+         CalculateButton.Location = new Point(237, 159);
+         CalculateButton.Name = "CalculateButton";
+         CalculateButton.Size = new Size(282, 25);
+         CalculateButton.TabIndex = 28;
+         CalculateButton.Text = "Рассчитать по введенным значениям";
+         CalculateButton.UseVisualStyleBackColor = true;
+         CalculateButton.Click += new EventHandler(CalculateButton_Click);
          //
          // SOSTextBox
          //
@@ -602,14 +602,14 @@ namespace MinLMExplorer
          label1.TabIndex = 3;
          label1.Text = "Код завершения расчета";
          //
-         // TTTtextBox
+         // RetCodeTextBox
          //
-         TTTtextBox.Location = new Point(146, 110);
-         TTTtextBox.Name = "TTTtextBox";
-         TTTtextBox.ReadOnly = true;
-         TTTtextBox.Size = new Size(53, 20);
-         TTTtextBox.TabIndex = 2;
-         TTTtextBox.TextAlign = HorizontalAlignment.Right;
+         RetCodeTextBox.Location = new Point(146, 110);
+         RetCodeTextBox.Name = "RetCodeTextBox";
+         RetCodeTextBox.ReadOnly = true;
+         RetCodeTextBox.Size = new Size(53, 20);
+         RetCodeTextBox.TabIndex = 2;
+         RetCodeTextBox.TextAlign = HorizontalAlignment.Right;
          //
          // GraphPanel
          //
@@ -675,14 +675,14 @@ namespace MinLMExplorer
          CalculatedColorToolStripStatusLabel.Name = "CalculatedColorToolStripStatusLabel";
          CalculatedColorToolStripStatusLabel.Size = new Size(19, 17);
          CalculatedColorToolStripStatusLabel.Text = "    ";
-         CalculatedColorToolStripStatusLabel.Click += new EventHandler(ToggleCalculatedGraph);
+         CalculatedColorToolStripStatusLabel.Click += new EventHandler(ToggleCalculatedGraph_Click);
          //
          // CalculatedToolStripStatusLabel
          //
          CalculatedToolStripStatusLabel.Name = "CalculatedToolStripStatusLabel";
          CalculatedToolStripStatusLabel.Size = new Size(109, 17);
          CalculatedToolStripStatusLabel.Text = " - Расчетная кривая";
-         CalculatedToolStripStatusLabel.Click += new EventHandler(ToggleCalculatedGraph);
+         CalculatedToolStripStatusLabel.Click += new EventHandler(ToggleCalculatedGraph_Click);
          //
          // groupBox1
          //
@@ -816,7 +816,7 @@ namespace MinLMExplorer
          Controls.Add(MinYLabel);
          Controls.Add(MaxYLabel);
          Controls.Add(GraphPanel);
-         Controls.Add(ResultsGgroupBox);
+         Controls.Add(ParametersGroupBox);
          Controls.Add(menuStrip1);
          FormBorderStyle = FormBorderStyle.Fixed3D;
          MainMenuStrip = menuStrip1;
@@ -825,8 +825,8 @@ namespace MinLMExplorer
          Text = "Исследование минимизации по алгоритму Левенберга-Марквардта";
          menuStrip1.ResumeLayout(false);
          menuStrip1.PerformLayout();
-         ResultsGgroupBox.ResumeLayout(false);
-         ResultsGgroupBox.PerformLayout();
+         ParametersGroupBox.ResumeLayout(false);
+         ParametersGroupBox.PerformLayout();
          statusStrip1.ResumeLayout(false);
          statusStrip1.PerformLayout();
          groupBox1.ResumeLayout(false);

@@ -43,7 +43,7 @@ namespace MinLMExplorer
          DataListBox.Items.Clear();
          DataListBox.SelectedIndex = -1;
 
-         TTTtextBox.Text = string.Empty;
+         RetCodeTextBox.Text = string.Empty;
          RTextBox.Text = string.Empty;
          SOSTextBox.Text = string.Empty;
 
@@ -173,7 +173,7 @@ namespace MinLMExplorer
 
       private void DisplayResults(LMProcessor.Result result)
       {
-         TTTtextBox.Text = result.RetCode.ToString();
+         RetCodeTextBox.Text = result.RetCode.ToString();
          RTextBox.Text = result.R.ToString("f4");
          SOSTextBox.Text = result.SumOfSquares.ToString("f4");
 
@@ -461,7 +461,7 @@ namespace MinLMExplorer
                DisplayFlags(coeffs, 0, CalculatedData.Length - 1, CalculatedData.Min(o => o.Y), CalculatedData.Max(o => o.Y), R);
                DrawGraphWithCurrentCoeffs();
 
-               TTTtextBox.Text = string.Empty;
+               RetCodeTextBox.Text = string.Empty;
                RTextBox.Text = R.ToString("f4");
                SOSTextBox.Text = SumOfSquares.ToString("f4");
             } catch(Exception e)
@@ -558,7 +558,7 @@ namespace MinLMExplorer
          }
       }
 
-      private void CalculateBbutton_Click(object sender, EventArgs e)
+      private void CalculateButton_Click(object sender, EventArgs e)
       {
          RecalculateWithInitCoeffs();
       }
@@ -573,7 +573,7 @@ namespace MinLMExplorer
          ToggleSourceGraph();
       }
 
-      private void ToggleCalculatedGraph(object sender, EventArgs e)
+      private void ToggleCalculatedGraph_Click(object sender, EventArgs e)
       {
          ToggleCalculatedGraph();
       }
