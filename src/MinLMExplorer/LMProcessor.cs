@@ -63,7 +63,7 @@ namespace MinLMExplorer
 
 		public void function1_fvec( double[] w, double[] fi, object obj )
 		{
-			FunctionCoeffs coeffs = MassiveToCoeffs( w );
+			FunctionCoeffs coeffs = ArrayToCoeffs( w );
 
 			for( int i = 0; i < Data.Length; i++ )
 			{
@@ -73,7 +73,7 @@ namespace MinLMExplorer
 
 		public void function1_jac( double[] w, double[] fi, double[,] jac, object obj )
 		{
-			FunctionCoeffs coeffs = MassiveToCoeffs( w );
+			FunctionCoeffs coeffs = ArrayToCoeffs( w );
 
 			for( int i = 0; i < Data.Length; i++ )
 			{
@@ -179,9 +179,9 @@ namespace MinLMExplorer
 			out alglib.minlmreport rep
 		)
 		{
-			double[] x = CoeffsToMassive( initCoeffs );
-			double[] bndl = CoeffsToMassive( minCoeffs );
-			double[] bndu = CoeffsToMassive( maxCoeffs );
+			double[] x = CoeffsToArray( initCoeffs );
+			double[] bndl = CoeffsToArray( minCoeffs );
+			double[] bndu = CoeffsToArray( maxCoeffs );
 
 			double epsg = 0;
 			double epsf = 0;
@@ -207,15 +207,15 @@ namespace MinLMExplorer
 				alglib.minlmresults( state, out x, out rep );
 			}
 
-			return MassiveToCoeffs( x );
+			return ArrayToCoeffs( x );
 		}
 
-		private static double[] CoeffsToMassive( FunctionCoeffs coeffs )
+		private static double[] CoeffsToArray( FunctionCoeffs coeffs )
 		{
 			return new[] { coeffs.Y0, coeffs.C, coeffs.A, coeffs.B, coeffs.X0 };
 		}
 
-		private static FunctionCoeffs MassiveToCoeffs( double[] w )
+		private static FunctionCoeffs ArrayToCoeffs( double[] w )
 		{
 			return new FunctionCoeffs { Y0 = w[0], C = w[1], A = w[2], B = w[3], X0 = w[4] };
 		}
